@@ -66,9 +66,9 @@ namespace Number2Letters
 			int number;
 			foreach (NumberItem item in lstResults.Items)
 			{
-				// Numbers are reparsed from the label text under the current culture, the same way
-				// the manual entry was parsed.
-				number = int.Parse(item.lblNumber.Content as string, NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
+				// Numbers are reparsed from the label text under the current culture, as the manual
+				// entry was parsed, with a leading minus allowed for negative random results.
+				number = int.Parse(item.lblNumber.Content as string, NumberStyles.AllowThousands | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture);
 				item.lblLetters.Content = string.Format(new FormatCultureInfo(_selectedCulture), "{0:L}", number);
 			}
 		}
