@@ -51,9 +51,10 @@ namespace Number2Letters
 			Random rd = new Random();
 			for(int n = 0; n < count; n++)
 			{
-				// Next's upper bound is exclusive, so max + 1 makes max reachable; repeated draws
-				// are dropped, so fewer than count numbers may be listed.
-				int random = rd.Next(min, max + 1);
+				// Next's upper bound is exclusive, so max + 1 makes max reachable; max + 1 would overflow
+				// for int.MaxValue, so there the draw scales NextDouble over the range in long arithmetic.
+				// Repeated draws are dropped, so fewer than count numbers may be listed.
+				int random = max < int.MaxValue ? rd.Next(min, max + 1) : (int)(min + (long)(rd.NextDouble() * ((long)max - min + 1)));
 				if(randoms.Contains(random) == false)
 					randoms.Add(random);
 			}
