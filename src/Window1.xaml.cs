@@ -137,7 +137,7 @@ namespace Number2Letters
 		{
 			string text = "";
 			foreach(NumberItem item in lstResults.SelectedItems)
-				text += string.Format("{0} - {1}\n\r\n", item.lblNumber.Content, item.lblLetters.Content);
+				text += string.Format("{0} - {1}\r\n", item.lblNumber.Content, item.lblLetters.Content);
 			Clipboard.SetText(text, System.Windows.TextDataFormat.UnicodeText);
 		}
 
@@ -145,7 +145,7 @@ namespace Number2Letters
 		{
 			string text = "";
 			foreach(NumberItem item in lstResults.Items)
-				text += string.Format("{0} - {1}\n\r\n", item.lblNumber.Content, item.lblLetters.Content);
+				text += string.Format("{0} - {1}\r\n", item.lblNumber.Content, item.lblLetters.Content);
 			Clipboard.SetText(text, System.Windows.TextDataFormat.UnicodeText);
 		}
 	}
